@@ -81,7 +81,8 @@ namespace ElroVan
         {
             log.Info("データ登録 参照ボタン押下");
 
-            using (OpenFileDialog ofd = new OpenFileDialog())
+            // カレントフォルダ（DB・ログ・一時ファイルの場所）を変えない
+            using (OpenFileDialog ofd = new OpenFileDialog { RestoreDirectory = true })
             {
                 if (ofd.ShowDialog() == DialogResult.OK)
                 {
