@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.Windows.Forms;
 
 using elroVanCommon;
@@ -114,10 +113,7 @@ namespace ElroVan
 
             try
             {
-                using (ModCommonProcess cp = new ModCommonProcess())
-                {
-                    Process.Start(cp.PreviewFileCopy(row["SAVE_PATH"].ToString() + row["FILE_NAME"]));
-                }
+                FmFormRegist.Preview(row["SAVE_PATH"].ToString() + row["FILE_NAME"]);
             }
             catch (Exception ex)
             {

@@ -108,16 +108,35 @@ namespace ElroVan
 
             try
             {
-                using (ModCommonProcess cp = new ModCommonProcess())
-                {
-                    Process.Start(cp.PreviewFileCopy(txtFile.Text));
-                }
+                Preview(txtFile.Text);
             }
             catch (Exception ex)
             {
                 log.Error("Exception発生");
                 log.Error(ex);
                 msg.ErrorException(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// プレビュー（一時ファイルにコピーし、既定のビューアで開く）
+        /// </summary>
+        /// <param name="file">対象ファイルのファイルパス</param>
+        internal static void Preview(string file)
+        {
+            using (ModCommonProcess cp = new ModCommonProcess())
+            {
+                string copy = cp.PreviewFileCopy(file);
+
+                // Mono（Linux）のシェル実行はファイルを開けない為、xdg-open に渡す
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    Process.Start("xdg-open", "\"" + copy + "\"");
+                }
+                else
+                {
+                    Process.Start(copy);
+                }
             }
         }
 
