@@ -81,11 +81,7 @@ namespace ElroVan
         {
             log.Info("取引先マスタ設定 削除ボタン押下");
 
-            if (dgvClient.SelectedRows.Count == 0)
-            {
-                msg.Warn("取引先を選択してください。");
-                return;
-            }
+            if (!chkSelected()) { return; }
             if (msg.Confrm("選択した取引先を削除します。よろしいですか？") == DialogResult.No) { return; }
             Execute(db => db.DeleteMstClient(SelectedId()), "削除しました。");
         }
@@ -97,17 +93,24 @@ namespace ElroVan
         /// <returns>チェック結果（true:OK）</returns>
         private bool chkInput(bool needRow)
         {
-            if (needRow && dgvClient.SelectedRows.Count == 0)
-            {
-                msg.Warn("取引先を選択してください。");
-                return false;
-            }
+            if (needRow && !chkSelected()) { return false; }
             if (string.IsNullOrWhiteSpace(txtClientName.Text))
             {
                 msg.Warn("取引先名を入力してください。");
                 return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// 選択チェック（未選択は警告）
+        /// </summary>
+        /// <returns>チェック結果（true:選択あり）</returns>
+        private bool chkSelected()
+        {
+            if (dgvClient.SelectedRows.Count > 0) { return true; }
+            msg.Warn("取引先を選択してください。");
+            return false;
         }
 
         /// <summary>
