@@ -48,6 +48,14 @@ namespace ElroVan.Tests
         [Fact]
         public void SettingSavesPathAndMonthAndAsksBeforeLeavingUnsavedPath()
         {
+            // 決算月の定義が無い DB では 12月を表示する
+            File.Delete("elroVan.db");
+            using (ModDbProcess db = new ModDbProcess()) { db.CreateTable(); }
+            fm = Ui.Start(false);
+            Assert.Empty(Ui.Click(Ui.Get<Control>(fm, "menuPanel"), "btnSetting"));
+            Assert.Equal(12, Ui.Get<NumericUpDown>(fm, "nudMonth").Value);
+            fm.Close();
+
             Start("A社");
             Ui.Click(menu, "btnSetting");
             Form set = Ui.Get<Form>(fm, "FmSetting");

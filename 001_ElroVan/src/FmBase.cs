@@ -184,12 +184,13 @@ namespace ElroVan
                 log.Error(ex);
                 msg.ErrorException(ex.ToString());
                 this.Close();
+                return;
             }
 
             // 各フォーム作成
             fmFReg = new FmFormRegist();
             // The sub-forms are created after the database work in the try block, so they are
-            // built only once that has run.
+            // built only once that has succeeded.
             setForm(fmFReg);
 
             fmFList = new FmFormList();

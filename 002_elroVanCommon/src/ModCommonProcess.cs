@@ -78,12 +78,12 @@ namespace elroVanCommon
             {
                 // 決算月格納変数
                 var acMonthKeyValue = db.SelectMstConfig("AC_MON");
-                // On the first call, "12" is stored but acMonth stays empty, so the caller
-                // receives an empty string. Later calls return the stored month.
+                // On the first call, "12" is stored and returned. Later calls return the stored month.
                 if (acMonthKeyValue.Rows.Count == 0)
                 {
                     // 決算月が無ければデフォルトで12月に
-                    db.MeargeRecordMstSystem("AC_MON", "12");
+                    acMonth = "12";
+                    db.MeargeRecordMstSystem("AC_MON", acMonth);
                 }
                 else
                 {
