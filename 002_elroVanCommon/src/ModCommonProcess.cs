@@ -259,7 +259,7 @@ namespace elroVanCommon
         public string GetNewFormId()
         {
             log.Info("最新取引ID取得");
-            string acMonth = string.Empty;
+            string newFormId = string.Empty;
             using (ModDbProcess db = new ModDbProcess())
             {
                 // 最新取引ID格納変数
@@ -268,16 +268,16 @@ namespace elroVanCommon
                 {
                     // A row whose value is empty also yields "1", the same as when there is no row
                     // at all.
-                    acMonth = newFormidKeyValue.Rows[0]["NEW_FORM_ID"].ToString() == string.Empty ? "1" : newFormidKeyValue.Rows[0]["NEW_FORM_ID"].ToString();
+                    newFormId = newFormidKeyValue.Rows[0]["NEW_FORM_ID"].ToString() == string.Empty ? "1" : newFormidKeyValue.Rows[0]["NEW_FORM_ID"].ToString();
                 }
                 else
                 {
-                    acMonth = "1";
+                    newFormId = "1";
                     log.Info("最新取引IDが取得出来ない為初期値'1'とする");
                 }
             }
 
-            return acMonth;
+            return newFormId;
         }
 
         /// <summary>
