@@ -82,7 +82,7 @@ namespace elroVanCommon
                 if (acMonthKeyValue.Rows.Count == 0)
                 {
                     // 決算月が無ければデフォルトで12月に
-                    acMonth = "12";
+                    acMonth = db.acMonthDef.ToString();
                     db.MeargeRecordMstSystem("AC_MON", acMonth);
                 }
                 else
