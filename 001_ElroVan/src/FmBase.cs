@@ -348,7 +348,7 @@ namespace ElroVan
             log.Info("DB初期処理");
 
             DataTable dtConfigTbl;
-            dtConfigTbl = dbCon.SelectMstConfigExit();
+            dtConfigTbl = dbCon.SelectMstConfigExist();
 
             // The first row's CNT column holds a count. Only a zero count triggers first-run
             // setup: create the tables, insert the initial definitions, then create the storage

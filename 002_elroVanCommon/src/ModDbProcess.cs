@@ -95,7 +95,7 @@ namespace elroVanCommon
         /// <summary>
         /// システム定義テーブルの存在数（CNT）
         /// </summary>
-        public DataTable SelectMstConfigExit()
+        public DataTable SelectMstConfigExist()
         {
             return Select("SELECT COUNT(*) AS CNT FROM sqlite_master WHERE type = 'table' AND name = 'MST_CONFIG'");
         }
