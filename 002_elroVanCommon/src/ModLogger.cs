@@ -143,7 +143,7 @@ namespace elroVanCommon
                     // The size is checked after each write, so the file may exceed the limit by
                     // one line before rotation. AutoFlush keeps the length on disk current.
                     if (Convert.ToInt64(logfileMaxsize) < logFile.Length)
-                        CompressLogFile();
+                        RotateLogFile();
                 }
             }
         }
@@ -168,7 +168,7 @@ namespace elroVanCommon
         /// <summary>
         /// ロギング用ファイルを退避し、新しいロギング用ファイルを作成します。
         /// </summary>
-        private void CompressLogFile()
+        private void RotateLogFile()
         {
             // The stream must be closed before the move, because the open handle would otherwise
             // block File.Move.
